@@ -38,6 +38,7 @@ namespace OleDbHelper
 			else
 			{
 				System.IO.StreamWriter writer = System.IO.File.CreateText(FileName);
+				writer.WriteLine(DateTime.Now.ToString() + message);
 				writer.Close();
 			}
 		}
@@ -95,6 +96,7 @@ namespace OleDbHelper
 		#region SQLCommand
 		private  OleDbCommand TrySqlCommand(string cmdText)
 		{
+			Open();
 			OleDbCommand dataCmd = new OleDbCommand(cmdText, MyConn);
 			dataCmd.ExecuteNonQuery();
 			return dataCmd;

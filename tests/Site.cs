@@ -1,0 +1,112 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using Xunit;
+
+// A fresh copy of Web/ with a fresh database, served by run.sh on a free loopback port.
+public sealed class Site : IDisposable
+{
+    public readonly string Dir, Url, Db;
+    readonly Process server;
+
+    public Site()
+    {
+        string repo = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(repo, "run.sh"))) repo = Path.GetDirectoryName(repo);
+        string web = Path.Combine(repo, "Web");
+        Dir = Directory.CreateTempSubdirectory("site").FullName;
+        foreach (string f in Directory.GetFiles(web, "*", SearchOption.AllDirectories))
+        {
+            string rel = Path.GetRelativePath(web, f);
+            if (rel.StartsWith("bin") || rel.EndsWith("db.mdb")) continue;
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(Dir, rel)));
+            File.Copy(f, Path.Combine(Dir, rel));
+        }
+        Db = Path.Combine(Dir, "App_Data", "db.mdb");
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        Url = "http://127.0.0.1:" + port + "/";
+        var start = new ProcessStartInfo("bash", new[] { "-c", "exec \"$0\" > \"$1\" 2>&1", Path.Combine(repo, "run.sh"), Dir + ".log" });
+        start.Environment["PORT"] = port.ToString();
+        start.Environment["SITE"] = Dir;
+        server = Process.Start(start);
+        using var http = new HttpClient();
+        for (var clock = Stopwatch.StartNew(); ; Thread.Sleep(500))
+        {
+            try { if (http.GetAsync(Url).Result.IsSuccessStatusCode) break; } catch (AggregateException) { }
+            if (server.HasExited || clock.Elapsed.TotalMinutes > 5)
+                throw new Exception("the site did not start: " + File.ReadAllText(Dir + ".log"));
+        }
+    }
+
+    public string Sql(string sql)
+    {
+        var p = Process.Start(new ProcessStartInfo("sqlite3", new[] { Db, sql }) { RedirectStandardOutput = true });
+        string output = p.StandardOutput.ReadToEnd();
+        p.WaitForExit();
+        return output.Trim();
+    }
+
+    public void Dispose()
+    {
+        server.Kill(true);
+        server.WaitForExit();
+        Directory.Delete(Dir, true);
+        File.Delete(Dir + ".log");
+    }
+}
+
+[CollectionDefinition("site")]
+public class SiteCollection : ICollectionFixture<Site> { }
+
+// What a browser does: pages, cookies, and postbacks of a page's form with its hidden fields.
+public class Browser
+{
+    readonly HttpClient http;
+    public string Html;
+    public Uri Uri;
+
+    public Browser(Site site)
+    {
+        http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(site.Url) };
+    }
+
+    string Read(HttpResponseMessage response)
+    {
+        Uri = response.RequestMessage.RequestUri;
+        return Html = response.Content.ReadAsStringAsync().Result;
+    }
+
+    public string Get(string path) => Read(http.GetAsync(path).Result);
+
+    Dictionary<string, string> Form(string[] pairs)
+    {
+        var form = Regex.Matches(Html, "<input type=\"hidden\" name=\"([^\"]*)\"[^>]*?value=\"([^\"]*)\"")
+            .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+        for (int i = 0; i < pairs.Length; i += 2) form[pairs[i]] = pairs[i + 1];
+        return form;
+    }
+
+    // Posts the current page's form with these name/value pairs.
+    public string Post(params string[] pairs) => Read(http.PostAsync(Uri, new FormUrlEncodedContent(Form(pairs))).Result);
+
+    // Clicks a link button or pager link: the __doPostBack of the link with this text.
+    public string Click(string text)
+    {
+        var link = Regex.Match(Html, @"__doPostBack\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\)[^>]*>" + Regex.Escape(text) + "<");
+        if (!link.Success) link = Regex.Match(Html, @"__doPostBack\('([^']*)','([^']*)'\)[^>]*>" + Regex.Escape(text) + "<");
+        Assert.True(link.Success, "no link " + text + " in " + Html);
+        return Post("__EVENTTARGET", link.Groups[1].Value, "__EVENTARGUMENT", link.Groups[2].Value);
+    }
+
+    public string Upload(string fileName, byte[] data, params string[] pairs)
+    {
+        var content = new MultipartFormDataContent();
+        foreach (var field in Form(pairs)) content.Add(new StringContent(field.Value), field.Key);
+        content.Add(new ByteArrayContent(data), "myFile", fileName);
+        return Read(http.PostAsync(Uri, content).Result);
+    }
+}
