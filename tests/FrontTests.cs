@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 [Collection("site")]
@@ -53,7 +54,8 @@ public class FrontTests
     {
         Add("gg", "F12 notice");
         site.Sql("insert into link(title,addurl) values('F12 link','http://link.example/'); insert into vote(VoteItem) values('F12 item');");
-        foreach (string page in new[] { "", "News.aspx", "news_more.aspx?id=1", "WebOnlinVote.aspx", "ErrorPage.aspx" })
+        foreach (string page in new[] { "", "News.aspx", "news_more.aspx?id=1", "Product.aspx", "Cases.aspx", "Customer.aspx", "Jobs.aspx", "Sale_net.aspx",
+            "Contact.aspx", "Intro.aspx", "Guestbook.aspx", "WebOnlinVote.aspx", "ErrorPage.aspx" })
         {
             string html = browser.Get(page);
             Assert.Contains(">F12 notice<", html);
@@ -112,5 +114,61 @@ public class FrontTests
         int before = OpenDatabaseFiles();
         for (int i = 0; i < 5; i++) browser.Get("");
         Assert.True(OpenDatabaseFiles() - before < 5);
+    }
+
+    [Theory]
+    [InlineData("Product.aspx", "product")]
+    [InlineData("Cases.aspx", "cases")]
+    public void ListsTwelveAPageWithPreviousAndNext(string page, string kind)
+    {
+        for (int i = 0; i < 13; i++) Add(kind, "F2 " + kind + " " + i);
+        int count = int.Parse(site.Sql($"select count(*) from product where pro_name='{kind}'"));
+        string html = browser.Get(page);
+        Assert.Contains($"<span id=\"lblRecordCount\">{count}</span>", html);
+        Assert.Contains($"<span id=\"lblPageCount\">{(count + 11) / 12}</span>", html);
+        Assert.Equal(12, html.Split("<a href='news_more.aspx?id=").Length - 1);
+        Assert.Contains("<a id=\"lbnPrevPage\" class=\"aspNetDisabled\">", html);
+        string first = html;
+        for (int shown = 1; shown < (count + 11) / 12; shown++)
+            Assert.Contains($"<span id=\"lblCurrentPage\">{shown + 1}</span>", browser.Click("下一页"));
+        Assert.Contains("<a id=\"lbnNextPage\" class=\"aspNetDisabled\">", browser.Html);
+        Assert.DoesNotContain(Regex.Match(first, "<a href='news_more[^>]*>").Value, browser.Html);
+        Assert.Contains("<span id=\"lblCurrentPage\">1</span>", browser.Click("上一页"));
+    }
+
+    [Theory]
+    [InlineData("Customer.aspx", "customer")]
+    [InlineData("Jobs.aspx", "job")]
+    public void GridListsItemsOfItsKindLinkingToDetail(string page, string kind)
+    {
+        string id = Add(kind, "F6 " + kind);
+        Assert.Contains($"<a href=\"news_more.aspx?id={id}\">F6 {kind}</a>", browser.Get(page));
+    }
+
+    [Fact]
+    public void SalesNetworkListsOutlets()
+    {
+        site.Sql("insert into sale_net(com_name,addr,tel,fax) values('F8 company','F8 road','110','119')");
+        Assert.Contains("<td>F8 company</td><td>F8 road</td><td>110</td><td>119</td>", browser.Get("Sale_net.aspx"));
+    }
+
+    [Theory]
+    [InlineData("Contact.aspx", "update contact set Contact='F9 phone'", "<span id=\"LabContact\">F9 phone</span>")]
+    [InlineData("Intro.aspx", "update about set About='F10 history'", "<span id=\"Lintro\">F10 history</span>")]
+    public void ShowsTheStoredText(string page, string sql, string expected)
+    {
+        site.Sql(sql);
+        Assert.Contains(expected, browser.Get(page));
+    }
+
+    [Fact]
+    public void GuestbookStoresAMessage()
+    {
+        browser.Get("Guestbook.aspx");
+        string html = browser.Post("title", "F11 title", "UserName", "F11 name", "email", "a@b.example", "tel", "1",
+            "addr", "F11 addr", "content", "F11 content", "Button1", "提交留言");
+        Assert.Contains("留言成功", html);
+        Assert.Equal("F11 title|a@b.example|1|F11 addr|F11 name|F11 content",
+            site.Sql("select title,email,tel,addr,name,content from guestbook where title='F11 title'"));
     }
 }
