@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Net;
+using System.Net.Http.Headers;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -94,10 +95,12 @@ public class Browser
     public string Post(params string[] pairs) => Read(http.PostAsync(Uri, new FormUrlEncodedContent(Form(pairs))).Result);
 
     // Clicks a link button or pager link: the __doPostBack of the link with this text.
-    public string Click(string text)
+    // With a row's text, the link in that row of a grid.
+    public string Click(string text, string row = null)
     {
-        var link = Regex.Match(Html, @"__doPostBack\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\)[^>]*>" + Regex.Escape(text) + "<");
-        if (!link.Success) link = Regex.Match(Html, @"__doPostBack\('([^']*)','([^']*)'\)[^>]*>" + Regex.Escape(text) + "<");
+        string scope = row == null ? Html : Regex.Match(Html, "<tr[^>]*>(?:(?!</tr>).)*?" + Regex.Escape(row) + ".*?</tr>", RegexOptions.Singleline).Value;
+        var link = Regex.Match(scope, @"__doPostBack\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\)[^>]*>" + Regex.Escape(text) + "<");
+        if (!link.Success) link = Regex.Match(scope, @"__doPostBack\('([^']*)','([^']*)'\)[^>]*>" + Regex.Escape(text) + "<");
         Assert.True(link.Success, "no link " + text + " in " + Html);
         return Post("__EVENTTARGET", link.Groups[1].Value, "__EVENTARGUMENT", link.Groups[2].Value);
     }
@@ -106,7 +109,15 @@ public class Browser
     {
         var content = new MultipartFormDataContent();
         foreach (var field in Form(pairs)) content.Add(new StringContent(field.Value), field.Key);
-        content.Add(new ByteArrayContent(data), "myFile", fileName);
+        var file = new ByteArrayContent(data);
+        file.Headers.ContentDisposition = new ContentDispositionHeaderValue("form-data") { Name = "\"myFile\"", FileName = "\"" + fileName + "\"" };
+        content.Add(file);
         return Read(http.PostAsync(Uri, content).Result);
+    }
+
+    public string SignIn(string name = "admin", string password = "admin")
+    {
+        Get("Admin/Admin_Login.aspx");
+        return Post("UserName", name, "UserPwd", password, "ImageButton1.x", "1", "ImageButton1.y", "1");
     }
 }

@@ -64,7 +64,7 @@ public partial class Admin_Admin_Add : System.Web.UI.Page
                     CmdText.Parameters.AddWithValue("@Title", Title ?? "");
                     CmdText.Parameters.AddWithValue("@Content", Content ?? "");
                     MyConn.Open();
-                    myFile.PostedFile.SaveAs(Server.MapPath("/upload") + "\\" + img_name);
+                    myFile.PostedFile.SaveAs(Server.MapPath("~/Upload/" + img_name));
                     CmdText.ExecuteNonQuery();
                     MyConn.Close();
                     Response.Write("<script>alert('数据添加成功');window.location.href='Admin_Add.aspx?action=" + pro_name +"'</script>");

@@ -1,0 +1,113 @@
+using Xunit;
+
+[Collection("site")]
+public class AdminTests
+{
+    readonly Site site;
+    readonly Browser browser;
+
+    public AdminTests(Site site)
+    {
+        this.site = site;
+        browser = new Browser(site);
+    }
+
+    [Fact]
+    public void SignInReachesTheFrames()
+    {
+        browser.SignIn();
+        Assert.Equal("/Admin/Admin_Main.aspx", browser.Uri.AbsolutePath);
+        foreach (string frame in new[] { "Admin_Left.aspx", "Admin_Right.aspx", "Admin_Bottom.aspx" })
+            Assert.Contains("src=\"" + frame + "\"", browser.Html);
+        string menu = browser.Get("Admin/Admin_Left.aspx");
+        Assert.Contains("星辰网络", menu);
+        Assert.Contains("href=\"Admin_Add.aspx?action=gg\"", menu);
+        Assert.Contains("<span id=\"LabName\">" + System.Net.Dns.GetHostName() + "</span>", browser.Get("Admin/Admin_Right.aspx"));
+        Assert.Contains("LinkButton1", browser.Get("Admin/Admin_Bottom.aspx"));
+    }
+
+    [Fact]
+    public void WrongPasswordAndNoSessionAreRefused()
+    {
+        Assert.Contains("请您正确输入", browser.SignIn("admin", "wrong"));
+        Assert.Contains("为了系统安全，请您重新登陆", browser.Get("Admin/Admin_Main.aspx"));
+        Assert.DoesNotContain("<frameset", browser.Html);
+    }
+
+    [Fact]
+    public void SignOutEndsTheSession()
+    {
+        browser.SignIn();
+        Assert.Contains("已安全退出", browser.Get("Admin/LoginOut.aspx"));
+        Assert.Contains("为了系统安全，请您重新登陆", browser.Get("Admin/Admin_About.aspx"));
+    }
+
+    [Theory]
+    [InlineData("Admin/Admin_About.aspx", "Intro.aspx", "企业简介更新成功")]
+    [InlineData("Admin/Admin_Contact.aspx", "Contact.aspx", "联系我们更新成功")]
+    public void SavedTextShowsAgainAndOnTheFrontPage(string page, string front, string alert)
+    {
+        browser.SignIn();
+        browser.Get(page);
+        Assert.Contains(alert, browser.Post("TxtContent", "A4 " + page, "BtnSubmit", "更新"));
+        Assert.Contains("A4 " + page + "</textarea>", browser.Get(page));
+        Assert.Contains("A4 " + page, browser.Get(front));
+    }
+
+    [Fact]
+    public void SiteSettingsAreSaved()
+    {
+        browser.SignIn();
+        browser.Get("Admin/Admin_Config.aspx");
+        browser.Post("TxtTitle", "A6 title", "TxtGj", "A6 keywords", "TxtDes", "A6 description", "BtnSubmit", "保存");
+        string html = browser.Get("Admin/Admin_Config.aspx");
+        foreach (string value in new[] { "A6 title", "A6 keywords", "A6 description" })
+            Assert.Contains("value=\"" + value + "\"", html);
+    }
+
+    [Fact]
+    public void AddsAnItemWithoutAPicture()
+    {
+        browser.SignIn();
+        browser.Get("Admin/Admin_Add.aspx?action=job");
+        Assert.Contains("数据添加成功", browser.Upload("", new byte[0], "TxtTitle", "A7 job", "TxtContent", "A7 duties", "BtnSubmit", "添加"));
+        Assert.Equal("A7 duties|", site.Sql("select content, img from product where pro_name='job' and title='A7 job'"));
+    }
+
+    [Fact]
+    public void AddsNewsWithAPictureShownOnTheHomePage()
+    {
+        browser.SignIn();
+        browser.Get("Admin/Admin_Add.aspx?action=news");
+        byte[] jpg = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
+        Assert.Contains("数据添加成功", browser.Upload("photo.jpg", jpg, "TxtTitle", "A7 news", "TxtContent", "A7 text", "BtnSubmit", "添加"));
+        string img = site.Sql("select img from product where pro_name='news' and title='A7 news'");
+        Assert.EndsWith(".JPG", img);
+        Assert.Equal(jpg, File.ReadAllBytes(Path.Combine(site.Dir, "Upload", img)));
+        Assert.Contains("<img id=\"Image1\" src=\"Upload/" + img + "\"", browser.Get(""));
+        Assert.Equal(jpg, new HttpClient().GetByteArrayAsync(site.Url + "Upload/" + img).Result);
+    }
+
+    [Fact]
+    public void RefusesAWrongTypeAndAPictureOver200K()
+    {
+        browser.SignIn();
+        browser.Get("Admin/Admin_Add.aspx?action=product");
+        Assert.Contains("请选择正确的的图片", browser.Upload("notes.txt", new byte[10], "TxtTitle", "A7 wrong", "BtnSubmit", "添加"));
+        browser.Get("Admin/Admin_Add.aspx?action=product");
+        Assert.Contains("图片大小不能大于200K", browser.Upload("big.gif", new byte[200 * 1024 + 1], "TxtTitle", "A7 big", "BtnSubmit", "添加"));
+        Assert.Equal("0", site.Sql("select count(*) from product where title like 'A7 wrong' or title like 'A7 big'"));
+    }
+
+    [Fact]
+    public void ListsItemsOfAKindAndDeletesOne()
+    {
+        site.Sql("insert into product(pro_name,title) values('customer','A8 customer'),('cases','A8 case')");
+        browser.SignIn();
+        string html = browser.Get("Admin/Admin_Gg.aspx?p=customer");
+        Assert.Contains("<td>A8 customer</td>", html);
+        Assert.DoesNotContain("A8 case", html);
+        Assert.DoesNotContain("A8 customer", browser.Click("删除", "A8 customer"));
+        Assert.Equal("0", site.Sql("select count(*) from product where title='A8 customer'"));
+    }
+}
