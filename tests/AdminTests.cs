@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 [Collection("site")]
@@ -109,5 +110,113 @@ public class AdminTests
         Assert.DoesNotContain("A8 case", html);
         Assert.DoesNotContain("A8 customer", browser.Click("删除", "A8 customer"));
         Assert.Equal("0", site.Sql("select count(*) from product where title='A8 customer'"));
+    }
+}
+
+[Collection("site")]
+public class AdminListTests
+{
+    readonly Site site;
+    readonly Browser browser;
+
+    public AdminListTests(Site site)
+    {
+        this.site = site;
+        browser = new Browser(site);
+        browser.SignIn();
+    }
+
+    [Fact]
+    public void AddedOutletShowsInBothLists()
+    {
+        browser.Get("Admin/Admin_Sale.aspx");
+        Assert.Contains("添加成功", browser.Post("TxtTitle", "A9 company", "TxtAddr", "A9 road", "TxtSale", "120", "TxtFax", "121", "BtnSubmit", "添加"));
+        string row = "<td>A9 company</td><td>A9 road</td><td>120</td><td>121</td>";
+        Assert.Contains(row, browser.Get("Admin/Admin_SaleList.aspx"));
+        Assert.Contains(row, browser.Get("Sale_net.aspx"));
+    }
+
+    [Fact]
+    public void DeletesAnOutlet()
+    {
+        site.Sql("insert into sale_net(com_name) values('A10 company')");
+        browser.Get("Admin/Admin_SaleList.aspx");
+        Assert.Contains("删除成功", browser.Click("删除", "A10 company"));
+        Assert.Equal("0", site.Sql("select count(*) from sale_net where com_name='A10 company'"));
+    }
+
+    [Fact]
+    public void ListsAndDeletesGuestbookMessages()
+    {
+        site.Sql("insert into guestbook(title,name,content) values('A11 title','A11 name','A11 content')");
+        Assert.Contains("A11 content", browser.Get("Admin/Admin_Guest.aspx"));
+        Assert.DoesNotContain("A11 title", browser.Click("删除", "A11 title"));
+        Assert.Equal("0", site.Sql("select count(*) from guestbook where title='A11 title'"));
+    }
+
+    [Fact]
+    public void AddsALinkOnceAndShowsItInTheSideBox()
+    {
+        browser.Get("Admin/Admin_LinkAdd.aspx");
+        Assert.Contains("添加成功", browser.Post("TxtTitle", "A12 link", "TxtAddurl", "http://a12.example/", "Button1", "添加"));
+        Assert.Contains("<a href=\"http://a12.example/\">A12 link</a>", browser.Get(""));
+        browser.Get("Admin/Admin_LinkAdd.aspx");
+        Assert.Contains("该链接已存在", browser.Post("TxtTitle", "A12 link", "TxtAddurl", "http://other.example/", "Button1", "添加"));
+        Assert.Equal("1", site.Sql("select count(*) from link where title='A12 link'"));
+    }
+
+    // The name of the grid's edit box that holds this value.
+    static string TextBoxOf(string html, string value) => Regex.Match(html, "value=\"" + value + "\" name=\"([^\"]*)\"").Groups[1].Value;
+
+    [Fact]
+    public void EditsAndDeletesALink()
+    {
+        site.Sql("insert into link(title,addurl) values('A12 old','http://old.example/')");
+        browser.Get("Admin/Admin_LinkAdd.aspx");
+        string html = browser.Click("编辑", "A12 old");
+        browser.Click("更新", null, TextBoxOf(html, "A12 old"), "A12 new", TextBoxOf(html, "http://old.example/"), "http://new.example/");
+        Assert.Equal("http://new.example/", site.Sql("select addurl from link where title='A12 new'"));
+        browser.Click("删除", "A12 new");
+        Assert.Equal("0", site.Sql("select count(*) from link where title='A12 new'"));
+    }
+
+    [Fact]
+    public void AddsAnAccountOnceThatCanSignIn()
+    {
+        browser.Get("Admin/Admin_User.aspx");
+        Assert.Contains("添加成功", browser.Post("UserName", "a13", "UserPwd", "first", "Button1", "添加"));
+        browser.Get("Admin/Admin_User.aspx");
+        Assert.Contains("该用户名已存在", browser.Post("UserName", "a13", "UserPwd", "again", "Button1", "添加"));
+        Assert.Equal("1", site.Sql("select count(*) from admin where admin='a13'"));
+        var other = new Browser(site);
+        other.SignIn("a13", "first");
+        Assert.Equal("/Admin/Admin_Main.aspx", other.Uri.AbsolutePath);
+    }
+
+    [Fact]
+    public void ChangesAPasswordAndDeletesAnAccount()
+    {
+        site.Sql("insert into admin(admin,pwd) values('a13b','old')");
+        browser.Get("Admin/Admin_User.aspx");
+        string html = browser.Click("编辑", "a13b");
+        browser.Click("更新", null, TextBoxOf(html, "old"), "new");
+        var other = new Browser(site);
+        other.SignIn("a13b", "new");
+        Assert.Equal("/Admin/Admin_Main.aspx", other.Uri.AbsolutePath);
+        browser.Click("删除", "a13b");
+        Assert.Equal("0", site.Sql("select count(*) from admin where admin='a13b'"));
+    }
+
+    [Fact]
+    public void AddsAndDeletesAVoteItem()
+    {
+        browser.Get("Admin/Admin_Vote.aspx");
+        browser.Post("Item", "A14 item", "AddBtn", "添加");
+        string id = site.Sql("select VoteID from vote where VoteItem='A14 item'");
+        Assert.Contains(">A14 item</label>", browser.Get(""));
+        Assert.Contains("<td>A14 item</td>", browser.Get("ShowVote.aspx"));
+        browser.Get("Admin/Admin_Vote.aspx");
+        Assert.DoesNotContain("A14 item", browser.Post("ItemList", id, "deleteBtn.x", "1", "deleteBtn.y", "1"));
+        Assert.Equal("0", site.Sql("select count(*) from vote where VoteItem='A14 item'"));
     }
 }

@@ -85,24 +85,28 @@ public class Browser
 
     Dictionary<string, string> Form(string[] pairs)
     {
-        var form = Regex.Matches(Html, "<input type=\"hidden\" name=\"([^\"]*)\"[^>]*?value=\"([^\"]*)\"")
-            .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+        var form = new Dictionary<string, string>();
+        foreach (Match input in Regex.Matches(Html, "<input [^>]*>"))
+        {
+            string Attribute(string name) => WebUtility.HtmlDecode(Regex.Match(input.Value, " " + name + "=\"([^\"]*)\"").Groups[1].Value);
+            if (Attribute("type") is "hidden" or "text") form[Attribute("name")] = Attribute("value");
+        }
         for (int i = 0; i < pairs.Length; i += 2) form[pairs[i]] = pairs[i + 1];
         return form;
     }
 
-    // Posts the current page's form with these name/value pairs.
+    // Posts the current page's form, its hidden and text fields changed by these name/value pairs.
     public string Post(params string[] pairs) => Read(http.PostAsync(Uri, new FormUrlEncodedContent(Form(pairs))).Result);
 
     // Clicks a link button or pager link: the __doPostBack of the link with this text.
-    // With a row's text, the link in that row of a grid.
-    public string Click(string text, string row = null)
+    // With a row's text, the link in that row of a grid; pairs change the form's fields.
+    public string Click(string text, string row = null, params string[] pairs)
     {
         string scope = row == null ? Html : Regex.Match(Html, "<tr[^>]*>(?:(?!</tr>).)*?" + Regex.Escape(row) + ".*?</tr>", RegexOptions.Singleline).Value;
         var link = Regex.Match(scope, @"__doPostBack\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\)[^>]*>" + Regex.Escape(text) + "<");
         if (!link.Success) link = Regex.Match(scope, @"__doPostBack\('([^']*)','([^']*)'\)[^>]*>" + Regex.Escape(text) + "<");
         Assert.True(link.Success, "no link " + text + " in " + Html);
-        return Post("__EVENTTARGET", link.Groups[1].Value, "__EVENTARGUMENT", link.Groups[2].Value);
+        return Post(pairs.Concat(new[] { "__EVENTTARGET", link.Groups[1].Value, "__EVENTARGUMENT", link.Groups[2].Value }).ToArray());
     }
 
     public string Upload(string fileName, byte[] data, params string[] pairs)
