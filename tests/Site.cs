@@ -53,8 +53,8 @@ public sealed class Site : IDisposable
 
     public void Dispose()
     {
-        server.Kill(true);
-        server.WaitForExit();
+        Process.Start("kill", server.Id.ToString()).WaitForExit();
+        if (!server.WaitForExit(10000)) server.Kill(true);
         Directory.Delete(Dir, true);
         File.Delete(Dir + ".log");
     }
