@@ -76,7 +76,7 @@ public class AdminTests
     }
 
     [Fact]
-    public void AddsNewsWithAPictureShownOnTheHomePage()
+    public async Task AddsNewsWithAPictureShownOnTheHomePage()
     {
         browser.SignIn();
         browser.Get("Admin/Admin_Add.aspx?action=news");
@@ -86,7 +86,7 @@ public class AdminTests
         Assert.EndsWith(".JPG", img);
         Assert.Equal(jpg, File.ReadAllBytes(Path.Combine(site.Dir, "Upload", img)));
         Assert.Contains("<img id=\"Image1\" src=\"Upload/" + img + "\"", browser.Get(""));
-        Assert.Equal(jpg, new HttpClient().GetByteArrayAsync(site.Url + "Upload/" + img).Result);
+        Assert.Equal(jpg, await new HttpClient().GetByteArrayAsync(site.Url + "Upload/" + img));
     }
 
     [Fact]
