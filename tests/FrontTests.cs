@@ -24,6 +24,7 @@ public class FrontTests
         Add("news", "F1 news");
         string id = Add("news", "F1 picture", "f1.jpg");
         string html = browser.Get("");
+        Assert.Equal("text/html; charset=utf-8", browser.ContentType);
         Assert.Contains(">F1 product<", html);
         Assert.Contains(">F1 case<", html);
         Assert.Contains(">F1 news<", html);
@@ -165,10 +166,10 @@ public class FrontTests
     public void GuestbookStoresAMessage()
     {
         browser.Get("Guestbook.aspx");
-        string html = browser.Post("title", "F11 title", "UserName", "F11 name", "email", "a@b.example", "tel", "1",
+        string html = browser.Post("title", "F11 标题", "UserName", "F11 name", "email", "a@b.example", "tel", "1",
             "addr", "F11 addr", "content", "F11 content", "Button1", "提交留言");
         Assert.Contains("留言成功", html);
-        Assert.Equal("F11 title|a@b.example|1|F11 addr|F11 name|F11 content",
-            site.Sql("select title,email,tel,addr,name,content from guestbook where title='F11 title'"));
+        Assert.Equal("F11 标题|a@b.example|1|F11 addr|F11 name|F11 content",
+            site.Sql("select title,email,tel,addr,name,content from guestbook where title='F11 标题'"));
     }
 }

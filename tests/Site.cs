@@ -67,7 +67,7 @@ public class SiteCollection : ICollectionFixture<Site> { }
 public class Browser
 {
     readonly HttpClient http;
-    public string Html;
+    public string Html, ContentType;
     public Uri Uri;
 
     public Browser(Site site)
@@ -78,6 +78,7 @@ public class Browser
     string Read(HttpResponseMessage response)
     {
         Uri = response.RequestMessage.RequestUri;
+        ContentType = response.Content.Headers.ContentType?.ToString();
         return Html = response.Content.ReadAsStringAsync().Result;
     }
 
