@@ -6,7 +6,7 @@ root=$(cd "$(dirname "$0")" && pwd)
 PORT=${PORT:-8080}
 SITE=$(cd "${SITE:-$root/Web}" && pwd)
 dotnet build "$root/Web.csproj" -nologo -v q --disable-build-servers
-[ "$SITE" = "$root/Web" ] || cp -r "$root/Web/bin" "$SITE/"
+[ "$SITE" = "$root/Web" ] || { mkdir -p "$SITE/bin"; cp -r "$root/Web/bin/." "$SITE/bin/"; }
 mkdir -p "$SITE/Upload"
 [ -f "$SITE/App_Data/db.mdb" ] || sqlite3 "$SITE/App_Data/db.mdb" < "$SITE/App_Data/db.sql"
 run=$(mktemp -d)

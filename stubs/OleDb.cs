@@ -125,7 +125,7 @@ namespace System.Data.OleDb
             if (top.Success)
                 sql = "select " + top.Groups[2].Value + " limit " + top.Groups[1].Value;
             if (connection == null || connection.State != ConnectionState.Open)
-                throw new InvalidOperationException("ExecuteReader requires an open connection.");
+                throw new InvalidOperationException("The command needs an open connection.");
             inner.Connection = connection.Inner;
             inner.CommandText = sql;
             return inner;
