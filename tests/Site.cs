@@ -105,7 +105,6 @@ public class Browser
     {
         string scope = row == null ? Html : Regex.Match(Html, "<tr[^>]*>(?:(?!</tr>).)*?" + Regex.Escape(row) + ".*?</tr>", RegexOptions.Singleline).Value;
         var link = Regex.Match(scope, @"__doPostBack\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\)[^>]*>" + Regex.Escape(text) + "<");
-        if (!link.Success) link = Regex.Match(scope, @"__doPostBack\('([^']*)','([^']*)'\)[^>]*>" + Regex.Escape(text) + "<");
         Assert.True(link.Success, "no link " + text + " in " + Html);
         return Post(pairs.Concat(new[] { "__EVENTTARGET", link.Groups[1].Value, "__EVENTARGUMENT", link.Groups[2].Value }).ToArray());
     }
