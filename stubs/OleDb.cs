@@ -19,6 +19,8 @@ namespace System.Data.OleDb
     public class OleDbConnection : DbConnection
     {
         internal SqliteConnection Inner;
+        // The commands run on this connection: SQLite keeps its file open while their statements live.
+        internal readonly ArrayList Commands = new ArrayList();
 
         public OleDbConnection(string connectionString)
         {
@@ -47,6 +49,9 @@ namespace System.Data.OleDb
 
         public override void Close()
         {
+            foreach (SqliteCommand command in Commands)
+                command.Dispose();
+            Commands.Clear();
             if (Inner != null)
                 Inner.Close();
         }
@@ -127,6 +132,8 @@ namespace System.Data.OleDb
             if (connection == null || connection.State != ConnectionState.Open)
                 throw new InvalidOperationException("The command needs an open connection.");
             inner.Connection = connection.Inner;
+            if (!connection.Commands.Contains(inner))
+                connection.Commands.Add(inner);
             inner.CommandText = sql;
             return inner;
         }

@@ -102,19 +102,13 @@ public class FrontTests
         Assert.Contains("页面出错了", html);
     }
 
-    int OpenDatabaseFiles() => Directory.GetDirectories("/proc").Sum(p =>
-    {
-        try { return Directory.GetFiles(p + "/fd").Count(fd => new FileInfo(fd).LinkTarget == site.Db); }
-        catch (Exception) { return 0; }
-    });
-
     [Fact]
     public void ContentReadersCloseTheirConnections()
     {
         browser.Get("");
-        int before = OpenDatabaseFiles();
+        int before = site.OpenDatabaseFiles();
         for (int i = 0; i < 5; i++) browser.Get("");
-        Assert.True(OpenDatabaseFiles() - before < 5);
+        Assert.True(site.OpenDatabaseFiles() - before < 5);
     }
 
     [Theory]
@@ -123,6 +117,7 @@ public class FrontTests
     public void ListsTwelveAPageWithPreviousAndNext(string page, string kind)
     {
         for (int i = 0; i < 13; i++) Add(kind, "F2 " + kind + " " + i);
+        int open = site.OpenDatabaseFiles();
         int count = int.Parse(site.Sql($"select count(*) from product where pro_name='{kind}'"));
         string html = browser.Get(page);
         Assert.Contains($"<span id=\"lblRecordCount\">{count}</span>", html);
@@ -135,6 +130,7 @@ public class FrontTests
         Assert.Contains("<a id=\"lbnNextPage\" class=\"aspNetDisabled\">", browser.Html);
         Assert.DoesNotContain(Regex.Match(first, "<a href='news_more[^>]*>").Value, browser.Html);
         Assert.Contains("<span id=\"lblCurrentPage\">1</span>", browser.Click("上一页"));
+        Assert.True(site.OpenDatabaseFiles() <= open);
     }
 
     [Theory]

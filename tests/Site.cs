@@ -51,6 +51,13 @@ public sealed class Site : IDisposable
         return output.Trim();
     }
 
+    // Handles on the database held by the processes of this machine.
+    public int OpenDatabaseFiles() => Directory.GetDirectories("/proc").Sum(p =>
+    {
+        try { return Directory.GetFiles(p + "/fd").Count(fd => new FileInfo(fd).LinkTarget == Db); }
+        catch (Exception) { return 0; }
+    });
+
     public void Dispose()
     {
         Process.Start("kill", server.Id.ToString()).WaitForExit();

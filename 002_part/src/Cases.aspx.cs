@@ -123,4 +123,9 @@ public partial class Cases : System.Web.UI.Page
         ViewState["PageIndex"] = CurrentPage;
         ListBind();
     } 
+    //页面卸载时关闭数据库连接
+    protected void Page_Unload(object sender, EventArgs e)
+    {
+        MyConn.Close();
+    }
 }
