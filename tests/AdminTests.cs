@@ -16,7 +16,9 @@ public class AdminTests
     [Fact]
     public void SignInReachesTheFrames()
     {
+        int open = site.OpenDatabaseFiles();
         browser.SignIn();
+        Assert.True(site.OpenDatabaseFiles() <= open);
         Assert.Equal("/Admin/Admin_Main.aspx", browser.Uri.AbsolutePath);
         foreach (string frame in new[] { "Admin_Left.aspx", "Admin_Right.aspx", "Admin_Bottom.aspx" })
             Assert.Contains("src=\"" + frame + "\"", browser.Html);
@@ -188,6 +190,8 @@ public class AdminListTests
         browser.Get("Admin/Admin_User.aspx");
         Assert.Contains("该用户名已存在", browser.Post("UserName", "a13", "UserPwd", "again", "Button1", "添加"));
         Assert.Equal("1", site.Sql("select count(*) from admin where admin='a13'"));
+        Assert.NotEqual("first", site.Sql("select pwd from admin where admin='a13'"));
+        Assert.DoesNotContain("first", browser.Get("Admin/Admin_User.aspx"));
         var other = new Browser(site);
         other.SignIn("a13", "first");
         Assert.Equal("/Admin/Admin_Main.aspx", other.Uri.AbsolutePath);
@@ -196,10 +200,12 @@ public class AdminListTests
     [Fact]
     public void ChangesAPasswordAndDeletesAnAccount()
     {
-        site.Sql("insert into admin(admin,pwd) values('a13b','old')");
+        browser.Get("Admin/Admin_User.aspx");
+        browser.Post("UserName", "a13b", "UserPwd", "old", "Button1", "添加");
         browser.Get("Admin/Admin_User.aspx");
         string html = browser.Click("编辑", "a13b");
-        browser.Click("更新", null, TextBoxOf(html, "old"), "new");
+        browser.Click("更新", null, TextBoxOf(html, "[^\"]*"), "new");
+        Assert.NotEqual("new", site.Sql("select pwd from admin where admin='a13b'"));
         var other = new Browser(site);
         other.SignIn("a13b", "new");
         Assert.Equal("/Admin/Admin_Main.aspx", other.Uri.AbsolutePath);

@@ -1,14 +1,14 @@
 create table product(id integer primary key autoincrement, pro_name varchar(20), title varchar(255), content text, img varchar(100));
 create table sale_net(id integer primary key autoincrement, com_name varchar(100), addr varchar(255), tel varchar(50), fax varchar(50));
 create table guestbook(id integer primary key autoincrement, title varchar(255), email varchar(100), tel varchar(50), addr varchar(255), name varchar(50), content text);
-create table admin(id integer primary key autoincrement, admin varchar(50), pwd varchar(50));
+create table admin(id integer primary key autoincrement, admin varchar(50), pwd varchar(100));
 create table link(id integer primary key autoincrement, title varchar(100), addurl varchar(255));
 create table vote(VoteID integer primary key autoincrement, VoteItem varchar(100), VoteCount integer default 0);
 create table VoteMaster(VoteMasterTitle varchar(255));
 create table title(title varchar(255), Keywords varchar(255), Description varchar(255));
 create table about(About text);
 create table contact(Contact text);
-insert into admin(admin, pwd) values('admin', 'admin');
+insert into admin(admin, pwd) values('admin', 'x1GYHSXlad0vVRxe6fPBfw==:NKLUNlmtVMR2WIJxtcCgOXUxtHc=');
 insert into VoteMaster values('您对本站的评价');
 insert into title values('企业网站', '企业,产品', '企业网站');
 insert into about values('企业简介');

@@ -32,7 +32,7 @@ public partial class Admin_Admin_User : System.Web.UI.Page
             MyConn.Open();
             OleDbCommand MyComm = new OleDbCommand("insert into admin(admin,pwd) values(?,?)",MyConn);
             MyComm.Parameters.AddWithValue("@admin", UserName);
-            MyComm.Parameters.AddWithValue("@pwd", UserPwd);
+            MyComm.Parameters.AddWithValue("@pwd", DB.HashPwd(UserPwd));
             MyComm.ExecuteNonQuery();
             Response.Write("<script language=javascript>window.alert('添加成功！');window.location.href='Admin_User.aspx';</script>");
             MyConn.Close();
@@ -67,7 +67,7 @@ public partial class Admin_Admin_User : System.Web.UI.Page
         DataSet ds = new DataSet();
         OleDbConnection MyConn = DB.CreateDB();
         MyConn.Open();
-        OleDbCommand comm = new OleDbCommand("select id,admin,pwd from admin",MyConn);
+        OleDbCommand comm = new OleDbCommand("select id,admin,'' as pwd from admin",MyConn);
         OleDbDataAdapter oda = new OleDbDataAdapter(comm);
         oda.Fill(ds,"admin");
         DataGrid1.DataKeyField = "id";
@@ -112,7 +112,7 @@ public partial class Admin_Admin_User : System.Web.UI.Page
         OleDbConnection MyConn = DB.CreateDB();
         MyConn.Open();
         OleDbCommand MyComm = new OleDbCommand("Update admin Set pwd=? where id=?",MyConn);
-        MyComm.Parameters.AddWithValue("@pwd", UserPass ?? "");
+        MyComm.Parameters.AddWithValue("@pwd", DB.HashPwd(UserPass ?? ""));
         MyComm.Parameters.AddWithValue("@id", Convert.ToInt32(Id));
         MyComm.ExecuteNonQuery();
         MyConn.Close();

@@ -25,14 +25,13 @@ public partial class Admin_Admin_Login : System.Web.UI.Page
         MyConn.Open();
         string UserNameVar = HTMLEncode(Request.Form["UserName"].ToString());
         string UserPwdVar = HTMLEncode(Request.Form["UserPwd"].ToString());        
-        OleDbCommand MyComm = new OleDbCommand("select count(*) from admin where admin=? and pwd=?", MyConn);
+        OleDbCommand MyComm = new OleDbCommand("select pwd from admin where admin=?", MyConn);
         MyComm.Parameters.AddWithValue("@admin", UserNameVar);
-        MyComm.Parameters.AddWithValue("@pwd", UserPwdVar);
-        int a = Convert.ToInt32(MyComm.ExecuteScalar());
-        if (a>0)
+        string a = Convert.ToString(MyComm.ExecuteScalar());
+        if (DB.CheckPwd(UserPwdVar, a))
         {            
             Session["UserID"] = UserName.Text;           
-            Response.Redirect("Admin_Main.aspx");
+            Response.Redirect("Admin_Main.aspx", false);
         }
         else
         {
