@@ -75,6 +75,8 @@ public class AdminTests
         browser.Get("Admin/Admin_Add.aspx?action=job");
         Assert.Contains("数据添加成功", browser.Upload("", new byte[0], "TxtTitle", "A7 job", "TxtContent", "A7 duties", "BtnSubmit", "添加"));
         Assert.Equal("A7 duties|", site.Sql("select content, img from product where pro_name='job' and title='A7 job'"));
+        browser.Get("Admin/Admin_Add.aspx?action=it's");
+        Assert.Contains("window.location.href='Admin_Add.aspx?action=it\\u0027s'</script>", browser.Upload("", new byte[0], "TxtTitle", "A7 it", "BtnSubmit", "添加"));
     }
 
     [Fact]

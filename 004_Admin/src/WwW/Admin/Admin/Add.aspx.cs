@@ -38,7 +38,7 @@ public partial class Admin_Admin_Add : System.Web.UI.Page
                 MyCmmd.Parameters.AddWithValue("@Title", Title ?? "");
                 MyCmmd.Parameters.AddWithValue("@Content", Content ?? "");
                 MyCmmd.ExecuteNonQuery();
-                Response.Write("<script>alert('数据添加成功');window.location.href='Admin_Add.aspx?action=" + pro_name + "'</script>");
+                Response.Write("<script>alert('数据添加成功');window.location.href='Admin_Add.aspx?action=" + HttpUtility.JavaScriptStringEncode(pro_name) + "'</script>");
                 MyConn.Close();
             }
             else
@@ -48,7 +48,7 @@ public partial class Admin_Admin_Add : System.Web.UI.Page
                 {
                     if (FileLength > (200 * 1024))
                     {
-                        Response.Write("<script>alert('对不起，图片大小不能大于200K');window.location.href='Admin_Add.aspx?action=" + pro_name + "'</script>");
+                        Response.Write("<script>alert('对不起，图片大小不能大于200K');window.location.href='Admin_Add.aspx?action=" + HttpUtility.JavaScriptStringEncode(pro_name) + "'</script>");
                         return;
 
                     }
@@ -67,11 +67,11 @@ public partial class Admin_Admin_Add : System.Web.UI.Page
                     myFile.PostedFile.SaveAs(Server.MapPath("~/Upload/" + img_name));
                     CmdText.ExecuteNonQuery();
                     MyConn.Close();
-                    Response.Write("<script>alert('数据添加成功');window.location.href='Admin_Add.aspx?action=" + pro_name +"'</script>");
+                    Response.Write("<script>alert('数据添加成功');window.location.href='Admin_Add.aspx?action=" + HttpUtility.JavaScriptStringEncode(pro_name) +"'</script>");
                 }
                 else
                 {
-                    Response.Write("<script>alert('对不起，请选择正确的的图片！');window.location.href='Admin_Add.aspx?action=" + pro_name + "'</script>");
+                    Response.Write("<script>alert('对不起，请选择正确的的图片！');window.location.href='Admin_Add.aspx?action=" + HttpUtility.JavaScriptStringEncode(pro_name) + "'</script>");
                     return;
                 }
             }
