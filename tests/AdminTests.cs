@@ -215,6 +215,23 @@ public class AdminListTests
         Assert.Equal("0", site.Sql("select count(*) from admin where admin='a13b'"));
     }
 
+    // Deleting the only row of a grid's last page shows the page before it.
+    [Theory]
+    [InlineData("Admin/Admin_Guest.aspx", "guestbook(title) values('{0}')", "guestbook", 10)]
+    [InlineData("Admin/Admin_Gg.aspx?p=gg", "product(pro_name,title) values('gg','{0}')", "product where pro_name='gg'", 20)]
+    [InlineData("Admin/Admin_User.aspx", "admin(admin) values('{0}')", "admin", 20)]
+    public void DeletingTheLastPagesOnlyRowShowsThePageBefore(string page, string insert, string rows, int pageSize)
+    {
+        string table = rows.Split(' ')[0], last = site.Sql("select coalesce(max(id), 0) from " + table);
+        int count = int.Parse(site.Sql("select count(*) from " + rows)), added = 0;
+        while (added < 2 || (count + added) % pageSize != 1)
+            site.Sql("insert into " + string.Format(insert, "P" + (100 + added++)));
+        browser.Get(page);
+        browser.Click(((count + added) / pageSize + 1).ToString());
+        Assert.Contains("P" + (98 + added), browser.Click("删除", "P" + (99 + added)));
+        site.Sql("delete from " + table + " where id > " + last);
+    }
+
     [Fact]
     public void AddsAndDeletesAVoteItem()
     {

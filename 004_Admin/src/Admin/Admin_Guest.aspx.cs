@@ -47,6 +47,10 @@ public partial class Admin_Admin_Guest : System.Web.UI.Page
         cmd.Parameters.AddWithValue("?", Convert.ToInt32(strid));
         cmd.ExecuteNonQuery();
         MyConn.Close();
+        if (GuestList.Items.Count == 1 && GuestList.CurrentPageIndex > 0)
+        {
+            GuestList.CurrentPageIndex--;
+        }
         DataToBind();
     }
     protected void GuestList_ItemDataBound(object sender, DataGridItemEventArgs e)

@@ -84,6 +84,10 @@ public partial class Admin_Admin_User : System.Web.UI.Page
         comm.Parameters.AddWithValue("@id", Convert.ToInt32(Delsql));
         comm.ExecuteNonQuery();
         MyConn.Close();
+        if (DataGrid1.Items.Count == 1 && DataGrid1.CurrentPageIndex > 0)
+        {
+            DataGrid1.CurrentPageIndex--;
+        }
         BindToDataGrid();
     }
     protected void DataGrid1_ItemDataBound(object sender, DataGridItemEventArgs e)

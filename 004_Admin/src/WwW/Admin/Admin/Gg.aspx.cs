@@ -44,6 +44,10 @@ public partial class Admin_Admin_Gg : System.Web.UI.Page
         MyComm.Parameters.AddWithValue("@id", Convert.ToInt32(delsql));
         MyComm.ExecuteNonQuery();
         MyConn.Close();
+        if (GgGrid.Items.Count == 1 && GgGrid.CurrentPageIndex > 0)
+        {
+            GgGrid.CurrentPageIndex--;
+        }
         DataToBind();
     }
     protected void GgGrid_ItemDataBound(object sender, DataGridItemEventArgs e)
