@@ -47,20 +47,20 @@ public partial class Cases : System.Web.UI.Page
     //获取数据表中的记录的方法
     public int CalculateRecord()
     {
-        int cout;
+        int count;
         string str = "select count(*) as co from product where pro_name='cases'";
         OleDbCommand myCommand = new OleDbCommand(str, MyConn);
         OleDbDataReader objReader = myCommand.ExecuteReader();
         if (objReader.Read())
         {
-            cout = int.Parse(objReader["co"].ToString());
+            count = int.Parse(objReader["co"].ToString());
         }
         else
         {
-            cout = 0;
+            count = 0;
         }
         objReader.Close();
-        return cout;
+        return count;
     }
     //定制一个创建数据源的方法
 
@@ -72,9 +72,9 @@ public partial class Cases : System.Web.UI.Page
         string str = "select * from product where pro_name='cases'";
         DataSet ds = new DataSet();
         //定义一个OleDbDataAdapter类Fill方法，将查询的数据读取到数据集中
-        OleDbDataAdapter myCommand = new OleDbDataAdapter(str, MyConn);
+        OleDbDataAdapter myAdapter = new OleDbDataAdapter(str, MyConn);
         //通过Fill方法读取制定表中从X开始的PageSize条记录到数据集中
-        myCommand.Fill(ds, X, PageSize, "pro_name");
+        myAdapter.Fill(ds, X, PageSize, "pro_name");
         //返回数据集的DefaultView视图
         return ds.Tables["pro_name"].DefaultView;
     }

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" Inherits="Admin_Admin_SaleList" %>
 <html><head><title>销售网络</title></head><body><form id="form1" runat="server">
-<asp:DataGrid ID="GirdList" runat="server" AutoGenerateColumns="False" AllowPaging="True" PageSize="20" PagerStyle-Mode="NumericPages" OnDeleteCommand="GirdList_DeleteCommand" OnPageIndexChanged="GirdList_PageIndexChanged"><Columns>
+<asp:DataGrid ID="GridList" runat="server" AutoGenerateColumns="False" AllowPaging="True" PageSize="20" PagerStyle-Mode="NumericPages" OnDeleteCommand="GridList_DeleteCommand" OnPageIndexChanged="GridList_PageIndexChanged"><Columns>
 <asp:BoundColumn HeaderText="公司名称" DataField="com_name" />
 <asp:BoundColumn HeaderText="地址" DataField="addr" />
 <asp:BoundColumn HeaderText="电话" DataField="tel" />

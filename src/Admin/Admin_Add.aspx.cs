@@ -33,11 +33,11 @@ public partial class Admin_Admin_Add : System.Web.UI.Page
             if (FileLength == 0)
             {
                 MyConn.Open();
-                OleDbCommand MyCmmd = new OleDbCommand("insert into product(pro_name,title,content) values(?,?,?)", MyConn);
-                MyCmmd.Parameters.AddWithValue("@ProName", pro_name);
-                MyCmmd.Parameters.AddWithValue("@Title", Title ?? "");
-                MyCmmd.Parameters.AddWithValue("@Content", Content ?? "");
-                MyCmmd.ExecuteNonQuery();
+                OleDbCommand MyComm = new OleDbCommand("insert into product(pro_name,title,content) values(?,?,?)", MyConn);
+                MyComm.Parameters.AddWithValue("@ProName", pro_name);
+                MyComm.Parameters.AddWithValue("@Title", Title ?? "");
+                MyComm.Parameters.AddWithValue("@Content", Content ?? "");
+                MyComm.ExecuteNonQuery();
                 Response.Write("<script>alert('数据添加成功');window.location.href='Admin_Add.aspx?action=" + HttpUtility.JavaScriptStringEncode(pro_name) + "'</script>");
                 MyConn.Close();
             }
@@ -58,14 +58,14 @@ public partial class Admin_Admin_Add : System.Web.UI.Page
                     Stream ImageStream = PostedFile.InputStream;
                     ImageStream.Read(ImageContent, 0, FileLength);
                     string strSql = "Insert Into product(pro_name,img,title,content) Values(?,?,?,?)";
-                    OleDbCommand CmdText = new OleDbCommand(strSql, MyConn);
-                    CmdText.Parameters.AddWithValue("@ProName", pro_name);
-                    CmdText.Parameters.Add("@ImageName", OleDbType.VarChar, 100).Value = img_name;
-                    CmdText.Parameters.AddWithValue("@Title", Title ?? "");
-                    CmdText.Parameters.AddWithValue("@Content", Content ?? "");
+                    OleDbCommand MyComm = new OleDbCommand(strSql, MyConn);
+                    MyComm.Parameters.AddWithValue("@ProName", pro_name);
+                    MyComm.Parameters.Add("@ImageName", OleDbType.VarChar, 100).Value = img_name;
+                    MyComm.Parameters.AddWithValue("@Title", Title ?? "");
+                    MyComm.Parameters.AddWithValue("@Content", Content ?? "");
                     MyConn.Open();
                     myFile.PostedFile.SaveAs(Server.MapPath("~/Upload/" + img_name));
-                    CmdText.ExecuteNonQuery();
+                    MyComm.ExecuteNonQuery();
                     MyConn.Close();
                     Response.Write("<script>alert('数据添加成功');window.location.href='Admin_Add.aspx?action=" + HttpUtility.JavaScriptStringEncode(pro_name) +"'</script>");
                 }

@@ -39,9 +39,9 @@ public partial class Admin_Admin_Gg : System.Web.UI.Page
     {
         MyConn = DB.CreateDB();
         MyConn.Open();
-        string delsql = GgGrid.DataKeys[e.Item.ItemIndex].ToString();
+        string delid = GgGrid.DataKeys[e.Item.ItemIndex].ToString();
         OleDbCommand MyComm = new OleDbCommand("delete from product where id=?", MyConn);
-        MyComm.Parameters.AddWithValue("@id", Convert.ToInt32(delsql));
+        MyComm.Parameters.AddWithValue("@id", Convert.ToInt32(delid));
         MyComm.ExecuteNonQuery();
         MyConn.Close();
         if (GgGrid.Items.Count == 1 && GgGrid.CurrentPageIndex > 0)

@@ -38,7 +38,7 @@ public partial class Admin_Admin_LinkAdd : System.Web.UI.Page
             MyConn.Close();
         }
     }
-    public static bool findAdmin(string title)
+    public static bool findLink(string title)
     {
         OleDbConnection MyConn = DB.CreateDB();
         MyConn.Open();
@@ -48,12 +48,12 @@ public partial class Admin_Admin_LinkAdd : System.Web.UI.Page
         MyConn.Close();
         if (number > 0)
             return true;
-        return false; ;
+        return false;
     }
     protected void CustomValidator1_ServerValidate(object source, ServerValidateEventArgs args)
     {
         string value = args.Value;
-        if (findAdmin(value))
+        if (findLink(value))
         {
             args.IsValid = false;
             return;

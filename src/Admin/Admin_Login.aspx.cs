@@ -27,8 +27,8 @@ public partial class Admin_Admin_Login : System.Web.UI.Page
         string UserPwdVar = HTMLEncode(Request.Form["UserPwd"].ToString());        
         OleDbCommand MyComm = new OleDbCommand("select pwd from admin where admin=?", MyConn);
         MyComm.Parameters.AddWithValue("@admin", UserNameVar);
-        string a = Convert.ToString(MyComm.ExecuteScalar());
-        if (DB.CheckPwd(UserPwdVar, a))
+        string StoredPwd = Convert.ToString(MyComm.ExecuteScalar());
+        if (DB.CheckPwd(UserPwdVar, StoredPwd))
         {            
             Session["UserID"] = UserName.Text;           
             Response.Redirect("Admin_Main.aspx", false);

@@ -26,7 +26,7 @@ public partial class Admin_Admin_Right : System.Web.UI.Page
             LabName.Text = MachineName.ToString();
             LabIis.Text = Request.ServerVariables["SERVER_SOFTWARE"];
             LabTime.Text = System.DateTime.Now.ToString();
-            LabPatch.Text = Server.MapPath(Request.ServerVariables["SCRIPT_NAME"]);
+            LabPath.Text = Server.MapPath(Request.ServerVariables["SCRIPT_NAME"]);
             Labdk.Text = Request.ServerVariables["SERVER_PORT"];
             LabWin.Text = System.Environment.OSVersion.Platform.ToString() + " " + System.Environment.OSVersion.Version.ToString();
             LabSe.Text = Server.ScriptTimeout.ToString();

@@ -37,13 +37,13 @@ public partial class Admin_Admin_Right {
     protected global::System.Web.UI.WebControls.Label LabTime;
     
     /// <summary>
-    /// LabPatch 控件。
+    /// LabPath 控件。
     /// </summary>
     /// <remarks>
     /// 自动生成的字段定义。
     /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
     /// </remarks>
-    protected global::System.Web.UI.WebControls.Label LabPatch;
+    protected global::System.Web.UI.WebControls.Label LabPath;
     
     /// <summary>
     /// Labdk 控件。

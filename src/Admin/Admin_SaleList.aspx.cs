@@ -29,25 +29,25 @@ public partial class Admin_Admin_SaleList : System.Web.UI.Page
         DataSet ds=new DataSet();
         OleDbDataAdapter myda = new OleDbDataAdapter(MyComm);
         myda.Fill(ds, "sale_net");
-        GirdList.DataSource = ds;
-        GirdList.DataKeyField = "id";
-        GirdList.DataBind();
+        GridList.DataSource = ds;
+        GridList.DataKeyField = "id";
+        GridList.DataBind();
         MyConn.Close();
     }
-    protected void GirdList_DeleteCommand(object source, DataGridCommandEventArgs e)
+    protected void GridList_DeleteCommand(object source, DataGridCommandEventArgs e)
     {
         OleDbConnection MyConn = DB.CreateDB();
         MyConn.Open();
-        string DelSql = GirdList.DataKeys[e.Item.ItemIndex].ToString();
+        string DelId = GridList.DataKeys[e.Item.ItemIndex].ToString();
         OleDbCommand MyComm=new OleDbCommand("delete * from sale_net where id=?",MyConn);
-        MyComm.Parameters.AddWithValue("@id", Convert.ToInt32(DelSql));
+        MyComm.Parameters.AddWithValue("@id", Convert.ToInt32(DelId));
         MyComm.ExecuteNonQuery();
         MyConn.Close();
         Response.Write("<script language=javascript>window.alert('删除成功，单击确定返回列表页面');window.location.href=('Admin_SaleList.aspx');</script>");
     }
-    protected void GirdList_PageIndexChanged(object source, DataGridPageChangedEventArgs e)
+    protected void GridList_PageIndexChanged(object source, DataGridPageChangedEventArgs e)
     {
-        GirdList.CurrentPageIndex = e.NewPageIndex;
+        GridList.CurrentPageIndex = e.NewPageIndex;
         DataToBind();
     }
 }

@@ -1,11 +1,11 @@
 public partial class Admin_Admin_SaleList {
     
     /// <summary>
-    /// GirdList 控件。
+    /// GridList 控件。
     /// </summary>
     /// <remarks>
     /// 自动生成的字段定义。
     /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
     /// </remarks>
-    protected global::System.Web.UI.WebControls.DataGrid GirdList;
+    protected global::System.Web.UI.WebControls.DataGrid GridList;
 }

@@ -44,9 +44,9 @@ public partial class Admin_Admin_User : System.Web.UI.Page
         MyConn.Open();
         OleDbCommand comm = new OleDbCommand("select count(*) from admin where admin=?",MyConn);
         comm.Parameters.AddWithValue("@admin", UserName ?? "");
-        int a = Convert.ToInt32(comm.ExecuteScalar ());
+        int number = Convert.ToInt32(comm.ExecuteScalar ());
         MyConn.Close();
-        if (a > 0)
+        if (number > 0)
         {
             return true;
         }
@@ -77,11 +77,11 @@ public partial class Admin_Admin_User : System.Web.UI.Page
     }
     protected void DataGrid1_DeleteCommand(object source, DataGridCommandEventArgs e)
     {
-        string Delsql = DataGrid1.DataKeys[e.Item.ItemIndex].ToString();
+        string DelId = DataGrid1.DataKeys[e.Item.ItemIndex].ToString();
         OleDbConnection MyConn = DB.CreateDB();
         MyConn.Open();
         OleDbCommand comm = new OleDbCommand("delete from admin where id=?",MyConn);
-        comm.Parameters.AddWithValue("@id", Convert.ToInt32(Delsql));
+        comm.Parameters.AddWithValue("@id", Convert.ToInt32(DelId));
         comm.ExecuteNonQuery();
         MyConn.Close();
         if (DataGrid1.Items.Count == 1 && DataGrid1.CurrentPageIndex > 0)

@@ -18,17 +18,17 @@ public partial class Controllers_Left : System.Web.UI.UserControl
 
     protected void Button1_Click(object sender, EventArgs e)
     {
-        bool cSed = false;
+        bool selected = false;
 
         for (int i = 0; i < RadioButtonList1.Items.Count; i++)
         {
             if (RadioButtonList1.Items[i].Selected)
             {
-                cSed = true;
+                selected = true;
             }
         }
 
-        if (cSed!=false)
+        if (selected!=false)
         {
              string str; 
              GetContent gct; 
@@ -52,13 +52,13 @@ public partial class Controllers_Left : System.Web.UI.UserControl
         DataGrid1.DataBind();
         pr.Close();
 
-        GetContent gction;
-        OleDbDataReader prc;
-        gction = new GetContent();
-        prc = gction.GetLink();
-        DataGrid2.DataSource = prc;
+        GetContent gctLink;
+        OleDbDataReader prLink;
+        gctLink = new GetContent();
+        prLink = gctLink.GetLink();
+        DataGrid2.DataSource = prLink;
         DataGrid2.DataBind();
-        prc.Close();
+        prLink.Close();
 
 
         GetContent vote;
@@ -72,14 +72,14 @@ public partial class Controllers_Left : System.Web.UI.UserControl
         votes.Close();
 
 
-        GetContent voteSinle;
-        OleDbDataReader voteSinles;
-        voteSinle = new GetContent();
-        voteSinles = voteSinle.GetSinVote();
-        RadioButtonList1.DataSource = voteSinles;
+        GetContent voteSingle;
+        OleDbDataReader voteSingles;
+        voteSingle = new GetContent();
+        voteSingles = voteSingle.GetSinVote();
+        RadioButtonList1.DataSource = voteSingles;
         RadioButtonList1.DataTextField = "VoteItem";
         RadioButtonList1.DataValueField = "VoteID";
         RadioButtonList1.DataBind();
-        voteSinles.Close();
+        voteSingles.Close();
     }
 }
