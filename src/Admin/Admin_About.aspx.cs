@@ -26,9 +26,8 @@ public partial class Admin_Admin_About : System.Web.UI.Page
     {
         MyConn = DB.CreateDB();
         MyConn.Open();
-        string TxtContenta=TxtContent.Text;
         OleDbCommand MyCommand = new OleDbCommand("Update about set About=?", MyConn);
-        MyCommand.Parameters.AddWithValue("@About", TxtContenta ?? "");
+        MyCommand.Parameters.AddWithValue("@About", TxtContent.Text ?? "");
         MyCommand.ExecuteNonQuery();
         Response.Write("<script>alert('企业简介更新成功');window.location.href='Admin_About.aspx'</script>");
         MyConn.Close();

@@ -27,9 +27,8 @@ public partial class Admin_Admin_Contact : System.Web.UI.Page
     {
         MyConn = DB.CreateDB();
         MyConn.Open();
-        string TxtContenta=TxtContent.Text;
         OleDbCommand MyCommand = new OleDbCommand("Update contact set Contact=?", MyConn);
-        MyCommand.Parameters.AddWithValue("@Contact", TxtContenta ?? "");
+        MyCommand.Parameters.AddWithValue("@Contact", TxtContent.Text ?? "");
         MyCommand.ExecuteNonQuery();
         Response.Write("<script>alert('联系我们更新成功');window.location.href='Admin_Contact.aspx'</script>");
         MyConn.Close();

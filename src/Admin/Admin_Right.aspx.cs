@@ -22,8 +22,7 @@ public partial class Admin_Admin_Right : System.Web.UI.Page
             LabIp.Text = myIPAddress.ToString();
         }
         {
-            string MachineName = System.Net.Dns.GetHostName();
-            LabName.Text = MachineName.ToString();
+            LabName.Text = HostName;
             LabIis.Text = Request.ServerVariables["SERVER_SOFTWARE"];
             LabTime.Text = System.DateTime.Now.ToString();
             LabPath.Text = Server.MapPath(Request.ServerVariables["SCRIPT_NAME"]);

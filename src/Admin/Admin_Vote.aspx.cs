@@ -48,7 +48,7 @@ public partial class Admin_Admin_Vote : System.Web.UI.Page
     }
     protected void deleteBtn_Click(object sender, ImageClickEventArgs e)
     {
-        string deleteValue = ItemList.SelectedValue.ToString();
+        string deleteValue = ItemList.SelectedValue;
         OleDbConnection MyConn = DB.CreateDB();
         MyConn.Open();
         OleDbCommand comm = new OleDbCommand("delete * from vote where VoteID=?", MyConn);

@@ -113,7 +113,7 @@ namespace OleDbHelper
 		//执行一次
 		public void TryCmd(string cmdText)
 		{
-			OleDbCommand dataCmd = TrySqlCommand(cmdText);
+			TrySqlCommand(cmdText);
 		}
 		//使用datarender
 		public void RunCmd(string cmdText, out OleDbDataReader dataReader)

@@ -30,11 +30,9 @@ public partial class Controllers_Left : System.Web.UI.UserControl
 
         if (selected!=false)
         {
-             string str; 
              GetContent gct; 
-             str = RadioButtonList1.SelectedValue.ToString(); 
              gct = new GetContent();
-             gct.GetAddVote(str); 
+             gct.GetAddVote(RadioButtonList1.SelectedValue); 
              Response.Write("<script language=javascript>window.alert('投票成功!');history.back(-1)</script>"); 
         }
         else
