@@ -52,9 +52,9 @@ public class AdminTests
     {
         browser.SignIn();
         browser.Get(page);
-        Assert.Contains(alert, browser.Post("TxtContent", "A4 " + page, "BtnSubmit", "更新"));
-        Assert.Contains("A4 " + page + "</textarea>", browser.Get(page));
-        Assert.Contains("A4 " + page, browser.Get(front));
+        Assert.Contains(alert, browser.Post("TxtContent", "Saved " + page, "BtnSubmit", "更新"));
+        Assert.Contains("Saved " + page + "</textarea>", browser.Get(page));
+        Assert.Contains("Saved " + page, browser.Get(front));
     }
 
     [Fact]
@@ -62,9 +62,9 @@ public class AdminTests
     {
         browser.SignIn();
         browser.Get("Admin/Admin_Config.aspx");
-        browser.Post("TxtTitle", "A6 title", "TxtGj", "A6 keywords", "TxtDes", "A6 description", "BtnSubmit", "保存");
+        browser.Post("TxtTitle", "Site title", "TxtGj", "Site keywords", "TxtDes", "Site description", "BtnSubmit", "保存");
         string html = browser.Get("Admin/Admin_Config.aspx");
-        foreach (string value in new[] { "A6 title", "A6 keywords", "A6 description" })
+        foreach (string value in new[] { "Site title", "Site keywords", "Site description" })
             Assert.Contains("value=\"" + value + "\"", html);
     }
 
@@ -73,10 +73,10 @@ public class AdminTests
     {
         browser.SignIn();
         browser.Get("Admin/Admin_Add.aspx?action=job");
-        Assert.Contains("数据添加成功", browser.Upload("", new byte[0], "TxtTitle", "A7 job", "TxtContent", "A7 duties", "BtnSubmit", "添加"));
-        Assert.Equal("A7 duties|", site.Sql("select content, img from product where pro_name='job' and title='A7 job'"));
+        Assert.Contains("数据添加成功", browser.Upload("", new byte[0], "TxtTitle", "Added job", "TxtContent", "Added duties", "BtnSubmit", "添加"));
+        Assert.Equal("Added duties|", site.Sql("select content, img from product where pro_name='job' and title='Added job'"));
         browser.Get("Admin/Admin_Add.aspx?action=it's");
-        Assert.Contains("window.location.href='Admin_Add.aspx?action=it\\u0027s'</script>", browser.Upload("", new byte[0], "TxtTitle", "A7 it", "BtnSubmit", "添加"));
+        Assert.Contains("window.location.href='Admin_Add.aspx?action=it\\u0027s'</script>", browser.Upload("", new byte[0], "TxtTitle", "Added it", "BtnSubmit", "添加"));
     }
 
     [Fact]
@@ -85,8 +85,8 @@ public class AdminTests
         browser.SignIn();
         browser.Get("Admin/Admin_Add.aspx?action=news");
         byte[] jpg = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
-        Assert.Contains("数据添加成功", browser.Upload("photo.jpg", jpg, "TxtTitle", "A7 news", "TxtContent", "A7 text", "BtnSubmit", "添加"));
-        string img = site.Sql("select img from product where pro_name='news' and title='A7 news'");
+        Assert.Contains("数据添加成功", browser.Upload("photo.jpg", jpg, "TxtTitle", "Added news", "TxtContent", "Added text", "BtnSubmit", "添加"));
+        string img = site.Sql("select img from product where pro_name='news' and title='Added news'");
         Assert.EndsWith(".JPG", img);
         Assert.Equal(jpg, File.ReadAllBytes(Path.Combine(site.Dir, "Upload", img)));
         Assert.Contains("<img id=\"Image1\" src=\"Upload/" + img + "\"", browser.Get(""));
@@ -98,22 +98,22 @@ public class AdminTests
     {
         browser.SignIn();
         browser.Get("Admin/Admin_Add.aspx?action=product");
-        Assert.Contains("请选择正确的的图片", browser.Upload("notes.txt", new byte[10], "TxtTitle", "A7 wrong", "BtnSubmit", "添加"));
+        Assert.Contains("请选择正确的的图片", browser.Upload("notes.txt", new byte[10], "TxtTitle", "Added wrong", "BtnSubmit", "添加"));
         browser.Get("Admin/Admin_Add.aspx?action=product");
-        Assert.Contains("图片大小不能大于200K", browser.Upload("big.gif", new byte[200 * 1024 + 1], "TxtTitle", "A7 big", "BtnSubmit", "添加"));
-        Assert.Equal("0", site.Sql("select count(*) from product where title like 'A7 wrong' or title like 'A7 big'"));
+        Assert.Contains("图片大小不能大于200K", browser.Upload("big.gif", new byte[200 * 1024 + 1], "TxtTitle", "Added big", "BtnSubmit", "添加"));
+        Assert.Equal("0", site.Sql("select count(*) from product where title like 'Added wrong' or title like 'Added big'"));
     }
 
     [Fact]
     public void ListsItemsOfAKindAndDeletesOne()
     {
-        site.Sql("insert into product(pro_name,title) values('customer','A8 customer'),('cases','A8 case')");
+        site.Sql("insert into product(pro_name,title) values('customer','Kind customer'),('cases','Kind case')");
         browser.SignIn();
         string html = browser.Get("Admin/Admin_Gg.aspx?p=customer");
-        Assert.Contains("<td>A8 customer</td>", html);
-        Assert.DoesNotContain("A8 case", html);
-        Assert.DoesNotContain("A8 customer", browser.Click("删除", "A8 customer"));
-        Assert.Equal("0", site.Sql("select count(*) from product where title='A8 customer'"));
+        Assert.Contains("<td>Kind customer</td>", html);
+        Assert.DoesNotContain("Kind case", html);
+        Assert.DoesNotContain("Kind customer", browser.Click("删除", "Kind customer"));
+        Assert.Equal("0", site.Sql("select count(*) from product where title='Kind customer'"));
     }
 }
 
@@ -134,8 +134,8 @@ public class AdminListTests
     public void AddedOutletShowsInBothLists()
     {
         browser.Get("Admin/Admin_Sale.aspx");
-        Assert.Contains("添加成功", browser.Post("TxtTitle", "A9 company", "TxtAddr", "A9 road", "TxtSale", "120", "TxtFax", "121", "BtnSubmit", "添加"));
-        string row = "<td>A9 company</td><td>A9 road</td><td>120</td><td>121</td>";
+        Assert.Contains("添加成功", browser.Post("TxtTitle", "New company", "TxtAddr", "New road", "TxtSale", "120", "TxtFax", "121", "BtnSubmit", "添加"));
+        string row = "<td>New company</td><td>New road</td><td>120</td><td>121</td>";
         Assert.Contains(row, browser.Get("Admin/Admin_SaleList.aspx"));
         Assert.Contains(row, browser.Get("Sale_net.aspx"));
     }
@@ -143,30 +143,30 @@ public class AdminListTests
     [Fact]
     public void DeletesAnOutlet()
     {
-        site.Sql("insert into sale_net(com_name) values('A10 company')");
+        site.Sql("insert into sale_net(com_name) values('Closed company')");
         browser.Get("Admin/Admin_SaleList.aspx");
-        Assert.Contains("删除成功", browser.Click("删除", "A10 company"));
-        Assert.Equal("0", site.Sql("select count(*) from sale_net where com_name='A10 company'"));
+        Assert.Contains("删除成功", browser.Click("删除", "Closed company"));
+        Assert.Equal("0", site.Sql("select count(*) from sale_net where com_name='Closed company'"));
     }
 
     [Fact]
     public void ListsAndDeletesGuestbookMessages()
     {
-        site.Sql("insert into guestbook(title,name,content) values('A11 title','A11 name','A11 content')");
-        Assert.Contains("A11 content", browser.Get("Admin/Admin_Guest.aspx"));
-        Assert.DoesNotContain("A11 title", browser.Click("删除", "A11 title"));
-        Assert.Equal("0", site.Sql("select count(*) from guestbook where title='A11 title'"));
+        site.Sql("insert into guestbook(title,name,content) values('Guest title','Guest name','Guest content')");
+        Assert.Contains("Guest content", browser.Get("Admin/Admin_Guest.aspx"));
+        Assert.DoesNotContain("Guest title", browser.Click("删除", "Guest title"));
+        Assert.Equal("0", site.Sql("select count(*) from guestbook where title='Guest title'"));
     }
 
     [Fact]
     public void AddsALinkOnceAndShowsItInTheSideBox()
     {
         browser.Get("Admin/Admin_LinkAdd.aspx");
-        Assert.Contains("添加成功", browser.Post("TxtTitle", "A12 link", "TxtAddurl", "http://a12.example/", "Button1", "添加"));
-        Assert.Contains("<a href=\"http://a12.example/\">A12 link</a>", browser.Get(""));
+        Assert.Contains("添加成功", browser.Post("TxtTitle", "Friend link", "TxtAddurl", "http://friend.example/", "Button1", "添加"));
+        Assert.Contains("<a href=\"http://friend.example/\">Friend link</a>", browser.Get(""));
         browser.Get("Admin/Admin_LinkAdd.aspx");
-        Assert.Contains("该链接已存在", browser.Post("TxtTitle", "A12 link", "TxtAddurl", "http://other.example/", "Button1", "添加"));
-        Assert.Equal("1", site.Sql("select count(*) from link where title='A12 link'"));
+        Assert.Contains("该链接已存在", browser.Post("TxtTitle", "Friend link", "TxtAddurl", "http://other.example/", "Button1", "添加"));
+        Assert.Equal("1", site.Sql("select count(*) from link where title='Friend link'"));
     }
 
     // The name of the grid's edit box that holds this value.
@@ -175,27 +175,27 @@ public class AdminListTests
     [Fact]
     public void EditsAndDeletesALink()
     {
-        site.Sql("insert into link(title,addurl) values('A12 old','http://old.example/')");
+        site.Sql("insert into link(title,addurl) values('Friend old','http://old.example/')");
         browser.Get("Admin/Admin_LinkAdd.aspx");
-        string html = browser.Click("编辑", "A12 old");
-        browser.Click("更新", null, TextBoxOf(html, "A12 old"), "A12 new", TextBoxOf(html, "http://old.example/"), "http://new.example/");
-        Assert.Equal("http://new.example/", site.Sql("select addurl from link where title='A12 new'"));
-        browser.Click("删除", "A12 new");
-        Assert.Equal("0", site.Sql("select count(*) from link where title='A12 new'"));
+        string html = browser.Click("编辑", "Friend old");
+        browser.Click("更新", null, TextBoxOf(html, "Friend old"), "Friend new", TextBoxOf(html, "http://old.example/"), "http://new.example/");
+        Assert.Equal("http://new.example/", site.Sql("select addurl from link where title='Friend new'"));
+        browser.Click("删除", "Friend new");
+        Assert.Equal("0", site.Sql("select count(*) from link where title='Friend new'"));
     }
 
     [Fact]
     public void AddsAnAccountOnceThatCanSignIn()
     {
         browser.Get("Admin/Admin_User.aspx");
-        Assert.Contains("添加成功", browser.Post("UserName", "a13", "UserPwd", "first", "Button1", "添加"));
+        Assert.Contains("添加成功", browser.Post("UserName", "clerk", "UserPwd", "first", "Button1", "添加"));
         browser.Get("Admin/Admin_User.aspx");
-        Assert.Contains("该用户名已存在", browser.Post("UserName", "a13", "UserPwd", "again", "Button1", "添加"));
-        Assert.Equal("1", site.Sql("select count(*) from admin where admin='a13'"));
-        Assert.NotEqual("first", site.Sql("select pwd from admin where admin='a13'"));
+        Assert.Contains("该用户名已存在", browser.Post("UserName", "clerk", "UserPwd", "again", "Button1", "添加"));
+        Assert.Equal("1", site.Sql("select count(*) from admin where admin='clerk'"));
+        Assert.NotEqual("first", site.Sql("select pwd from admin where admin='clerk'"));
         Assert.DoesNotContain("first", browser.Get("Admin/Admin_User.aspx"));
         var other = new Browser(site);
-        other.SignIn("a13", "first");
+        other.SignIn("clerk", "first");
         Assert.Equal("/Admin/Admin_Main.aspx", other.Uri.AbsolutePath);
     }
 
@@ -203,16 +203,16 @@ public class AdminListTests
     public void ChangesAPasswordAndDeletesAnAccount()
     {
         browser.Get("Admin/Admin_User.aspx");
-        browser.Post("UserName", "a13b", "UserPwd", "old", "Button1", "添加");
+        browser.Post("UserName", "editor", "UserPwd", "old", "Button1", "添加");
         browser.Get("Admin/Admin_User.aspx");
-        string html = browser.Click("编辑", "a13b");
+        string html = browser.Click("编辑", "editor");
         browser.Click("更新", null, TextBoxOf(html, "[^\"]*"), "new");
-        Assert.NotEqual("new", site.Sql("select pwd from admin where admin='a13b'"));
+        Assert.NotEqual("new", site.Sql("select pwd from admin where admin='editor'"));
         var other = new Browser(site);
-        other.SignIn("a13b", "new");
+        other.SignIn("editor", "new");
         Assert.Equal("/Admin/Admin_Main.aspx", other.Uri.AbsolutePath);
-        browser.Click("删除", "a13b");
-        Assert.Equal("0", site.Sql("select count(*) from admin where admin='a13b'"));
+        browser.Click("删除", "editor");
+        Assert.Equal("0", site.Sql("select count(*) from admin where admin='editor'"));
     }
 
     // Deleting the only row of a grid's last page shows the page before it.
@@ -236,12 +236,12 @@ public class AdminListTests
     public void AddsAndDeletesAVoteItem()
     {
         browser.Get("Admin/Admin_Vote.aspx");
-        browser.Post("Item", "A14 item", "AddBtn", "添加");
-        string id = site.Sql("select VoteID from vote where VoteItem='A14 item'");
-        Assert.Contains(">A14 item</label>", browser.Get(""));
-        Assert.Contains("<td>A14 item</td>", browser.Get("ShowVote.aspx"));
+        browser.Post("Item", "Poll item", "AddBtn", "添加");
+        string id = site.Sql("select VoteID from vote where VoteItem='Poll item'");
+        Assert.Contains(">Poll item</label>", browser.Get(""));
+        Assert.Contains("<td>Poll item</td>", browser.Get("ShowVote.aspx"));
         browser.Get("Admin/Admin_Vote.aspx");
-        Assert.DoesNotContain("A14 item", browser.Post("ItemList", id, "deleteBtn.x", "1", "deleteBtn.y", "1"));
-        Assert.Equal("0", site.Sql("select count(*) from vote where VoteItem='A14 item'"));
+        Assert.DoesNotContain("Poll item", browser.Post("ItemList", id, "deleteBtn.x", "1", "deleteBtn.y", "1"));
+        Assert.Equal("0", site.Sql("select count(*) from vote where VoteItem='Poll item'"));
     }
 }
